@@ -39,6 +39,7 @@ public class SDKManager : MonoBehaviour
     {
         this.gameObject.name = "SDKManager";
         DontDestroyOnLoad(this.gameObject);
+        instance = this;
         if (m_SDKType != SDKType.AD)
         {
             Hide = true;

@@ -1,0 +1,11 @@
+/// <summary>
+/// 插屏广告类型
+/// </summary>
+public enum ADType
+{
+    NORMAL_1,
+    NORMAL_2,
+    NATIVE_1,
+    NATIVE_2,
+    NATIVE_MUL
+}
