@@ -11,8 +11,6 @@ using Xunit;
 // each test starts from a fresh run, and the tests of this class run one after another.
 public class SDKManagerTests
 {
-    const string Activity = "activity";
-
     public SDKManagerTests()
     {
         PlayerLoop.Reset();
