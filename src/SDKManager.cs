@@ -606,7 +606,7 @@ public class SDKManager : MonoBehaviour
 
     public void Quit_UnityByType()
     {
-        if (m_SDKType == 0)
+        if (m_SDKType == SDKType.NONE)
         {
             Application.Quit();
         }
