@@ -658,9 +658,7 @@ public class SDKManager : MonoBehaviour
         {
             return;
         }
-        string str = obj as string;
-
-        switch (str)
+        switch (obj as string)
         {
             case "1":
                 break;
@@ -763,18 +761,16 @@ public class SDKManager : MonoBehaviour
         {
             return;
         }
-        string[] _str = (obj as string).Split('_');
-        if(_str.Length != 2)
+        string[] parts = (obj as string).Split('_');
+        if(parts.Length != 2)
         {
             return;
         }
-        if (_str[1] != "1")
+        if (parts[1] != "1")
         {
             return;
         }
-        string str = _str[0];
-        
-        switch (str)
+        switch (parts[0])
         {
             case "1":
                 break;
