@@ -65,7 +65,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job01_AwakeNamesKeepsAndStoresTheSceneObject()
+    public void AwakeNamesKeepsAndStoresTheSceneObject()
     {
         SDKManager manager = Scene();
         SceneManager.LoadScene("level1");
@@ -75,7 +75,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job02_OppoSetsUpTwoMultipleInterstitialsRewardAndBanner()
+    public void OppoSetsUpTwoMultipleInterstitialsRewardAndBanner()
     {
         Scene("oppo");
         PlayerLoop.RunFrame(0.5f);
@@ -98,7 +98,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job03_InterstitialAndBannerAtOneAndAHalfSecondsThenABannerEveryTen()
+    public void InterstitialAndBannerAtOneAndAHalfSecondsThenABannerEveryTen()
     {
         Scene("vivo");
         RunSeconds(1.5f);
@@ -123,7 +123,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job04_LeavingTheBannerScenesClosesTheBannerOnceEachTime()
+    public void LeavingTheBannerScenesClosesTheBannerOnceEachTime()
     {
         Scene("vivo");
         PlayerLoop.RunFrame(0.5f);
@@ -141,7 +141,7 @@ public class SDKManagerTests
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
-    public void Job05_EscapeQuitsThroughTheSDKOnlyWithUpdateToQuit(bool updateToQuit)
+    public void EscapeQuitsThroughTheSDKOnlyWithUpdateToQuit(bool updateToQuit)
     {
         Scene("vivo", updateToQuit: updateToQuit);
         PlayerLoop.RunFrame(0.5f);
@@ -151,7 +151,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job06_ShowAnAdByType()
+    public void ShowAnAdByType()
     {
         SDKManager manager = Scene();
         manager.AdShowRequest_Unity(1);
@@ -173,7 +173,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job07_ClosedRewardVideoBroadcastsTheEventChosenWithId10()
+    public void ClosedRewardVideoBroadcastsTheEventChosenWithId10()
     {
         SDKManager manager = Scene();
         List<string> heard = Listen();
@@ -197,7 +197,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job08_HideQueriesAnswerWhatTheActivitySaysForThatArgument()
+    public void HideQueriesAnswerWhatTheActivitySaysForThatArgument()
     {
         SDKManager manager = Scene();
         AnswerHidden(3);
@@ -229,20 +229,20 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job09_ChannelIsTheActivitysAnswer()
+    public void ChannelIsTheActivitysAnswer()
     {
         Assert.Equal("huawei", Scene("huawei").GetChanel());
     }
 
     [Fact]
-    public void Job10_PopularizeCallsTheActivity()
+    public void PopularizeCallsTheActivity()
     {
         Scene().UPopularize();
         Assert.Equal(new[] { "UPopularize()" }, Calls);
     }
 
     [Fact]
-    public void Job11_QuitWithoutSDKQuitsTheApplication()
+    public void QuitWithoutSDKQuitsTheApplication()
     {
         bool quit = false;
         Application.quitting += () => quit = true;
@@ -252,7 +252,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job12_GetInstanceIsTheSceneObjectWithItsSettings()
+    public void GetInstanceIsTheSceneObjectWithItsSettings()
     {
         bool quit = false;
         Application.quitting += () => quit = true;
@@ -264,7 +264,7 @@ public class SDKManagerTests
     }
 
     [Fact]
-    public void Job13_ShowMessageIsPrintedAndOtherTextIgnored()
+    public void ShowMessageIsPrintedAndOtherTextIgnored()
     {
         Scene();
         StringWriter output = new StringWriter();
